@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace sdk.gdtad
+{
+    public class GDTAndroid : IGDTproxy
+    {
+        private AndroidJavaClass _java;
+        public GDTAndroid(string fullyQualifiedClass)
+        {
+            _java = new AndroidJavaClass(fullyQualifiedClass);
+        }
+
+        public void Init()
+        {
+          
+        }
+
+        private Action<int> _rewardVideoCallback;
+
+      
+    }
+}
