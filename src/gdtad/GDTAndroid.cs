@@ -14,7 +14,7 @@ namespace sdk.gdtad
 
         public void Init()
         {
-          
+            _java.CallStatic("Init");
         }
 
         private Action<int> _rewardVideoCallback;

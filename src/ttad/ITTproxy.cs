@@ -16,6 +16,8 @@ namespace sdk.ttad
         void InitInterActive(string codeid);
 
         void InitFullScreen(string codeid);
+        void preloadFullAds();
+        void showFullVideo(Action<int> callback);
 
         void reqNextBanner();
         void showBanner(Action<int> callback);

@@ -24,22 +24,28 @@ namespace sdk.ttad
 
         public void Init(string appid, string userid, string fullid, string splashid, string bannerid, string feedid, string interactionid)
         {
+            _java.CallStatic("Init", appid, userid, fullid, splashid, bannerid, feedid, interactionid);
         }
 
         //////////////////////////////////FULLVIDEO//////////////////////////////////////////////////
 
         public void InitFullScreen(string codeid)
         {
+            _java.CallStatic("initFullScreen", SDKEventDef.TTAD_FULLVIDEO, codeid, 1);
+            SDKEvent.AddEvent(SDKEventDef.TTAD_FULLVIDEO, onFullVideoEvent);
         }
 
         public void preloadFullAds()
         {
+            _java.CallStatic("preloadFullAds");
         }
 
 
         private Action<int> _fullVideoCallback;
         public void showFullVideo(Action<int> callback)
         {
+            _fullVideoCallback = callback;
+            _java.CallStatic("showFullVideo");
         }
 
         /// <summary>

@@ -1,0 +1,15 @@
+using System;
+
+namespace sdk
+{
+    /// <summary>
+    /// The plugin's message, as SDKMessageBridge.SdkTriger parses it.
+    /// </summary>
+    [Serializable]
+    public class M
+    {
+        public string emsg;
+        public string ekey;
+        public int code;
+    }
+}

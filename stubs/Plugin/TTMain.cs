@@ -1,0 +1,95 @@
+// Stand-in for the Java plugin's TT ad class, which TTAndroid calls. Ad services are not rebuilt:
+// an ad is "loaded" by its load call, and showing it posts the plugin's events with no ad.
+namespace Plugin
+{
+    public static class TTMain
+    {
+        static string[] ids;
+        static bool bannerLoaded;
+        static bool feedLoaded;
+        static bool fullVideoLoaded;
+        static string interactiveKey;
+        static string feedKey;
+        static string fullVideoKey;
+
+        public static void Init(string appid, string userid, string fullid, string splashid, string bannerid, string feedid, string interactionid)
+        {
+            ids = new string[] { appid, userid, fullid, splashid, bannerid, feedid, interactionid };
+            bannerLoaded = false;
+            feedLoaded = false;
+            fullVideoLoaded = false;
+        }
+
+        public static void reqNextBanner(int width, int height)
+        {
+            bannerLoaded = true;
+        }
+
+        public static void showBanner(float left, float top)
+        {
+            if (bannerLoaded)
+                UnityPlayer.Post("TTAD_BANNER", "onAdShow", 0);
+            else
+                UnityPlayer.Post("TTAD_BANNER", "onRenderFail", -1);
+        }
+
+        public static void hideBannerExpress()
+        {
+            bannerLoaded = false;
+        }
+
+        public static void initInteractionExpress(string key, string codeid, int count, float width, float height)
+        {
+            interactiveKey = key;
+        }
+
+        public static void showInteractionExpress()
+        {
+            UnityPlayer.Post(interactiveKey, "onAdShow", 0);
+        }
+
+        public static void initFeed(string key, string codeid, int count)
+        {
+            feedKey = key;
+        }
+
+        public static void loadFeed()
+        {
+            feedLoaded = true;
+        }
+
+        public static void showFeed(float left, float top)
+        {
+            if (feedLoaded)
+                UnityPlayer.Post(feedKey, "onAdShow", 0);
+        }
+
+        public static void hideFeed()
+        {
+            UnityPlayer.Post(feedKey, "onRemoved", 0);
+        }
+
+        public static void initFullScreen(string key, string codeid, int count)
+        {
+            fullVideoKey = key;
+        }
+
+        public static void preloadFullAds()
+        {
+            fullVideoLoaded = true;
+        }
+
+        public static void showFullVideo()
+        {
+            if (fullVideoLoaded)
+            {
+                fullVideoLoaded = false;
+                UnityPlayer.Post(fullVideoKey, "onFullScreenClose", 0);
+            }
+            else
+            {
+                UnityPlayer.Post(fullVideoKey, "onFullScreenError", -1);
+            }
+        }
+    }
+}
