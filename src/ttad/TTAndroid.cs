@@ -71,6 +71,7 @@ namespace sdk.ttad
         //////////////////////////////////BANNER//////////////////////////////////////////////////
         public void InitBanner(string codeid)
         {
+            _java.CallStatic("initBannerExpress", SDKEventDef.TTAD_BANNER, codeid, 1);
             SDKEvent.AddEvent(SDKEventDef.TTAD_BANNER, onBannerEvent);
         }
 

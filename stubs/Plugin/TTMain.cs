@@ -8,6 +8,7 @@ namespace Plugin
         static bool bannerLoaded;
         static bool feedLoaded;
         static bool fullVideoLoaded;
+        static string bannerKey;
         static string interactiveKey;
         static string feedKey;
         static string fullVideoKey;
@@ -20,6 +21,11 @@ namespace Plugin
             fullVideoLoaded = false;
         }
 
+        public static void initBannerExpress(string key, string codeid, int count)
+        {
+            bannerKey = key;
+        }
+
         public static void reqNextBanner(int width, int height)
         {
             bannerLoaded = true;
@@ -27,10 +33,13 @@ namespace Plugin
 
         public static void showBanner(float left, float top)
         {
+            // A banner that was never initialised has no event key to report to.
+            if (bannerKey == null)
+                return;
             if (bannerLoaded)
-                UnityPlayer.Post("TTAD_BANNER", "onAdShow", 0);
+                UnityPlayer.Post(bannerKey, "onAdShow", 0);
             else
-                UnityPlayer.Post("TTAD_BANNER", "onRenderFail", -1);
+                UnityPlayer.Post(bannerKey, "onRenderFail", -1);
         }
 
         public static void hideBannerExpress()
