@@ -4,7 +4,6 @@ namespace Plugin
 {
     public static class TTMain
     {
-        static string[] ids;
         static bool bannerLoaded;
         static bool feedLoaded;
         static bool fullVideoLoaded;
@@ -15,7 +14,6 @@ namespace Plugin
 
         public static void Init(string appid, string userid, string fullid, string splashid, string bannerid, string feedid, string interactionid)
         {
-            ids = new string[] { appid, userid, fullid, splashid, bannerid, feedid, interactionid };
             bannerLoaded = false;
             feedLoaded = false;
             fullVideoLoaded = false;
