@@ -17,7 +17,7 @@ namespace sdk
         {
             // Init always builds the Android proxy. Calling it again replaces the proxy and
             // registers the event handler again.
-            _proxy = new RewardVdieoAndroid("com.dorvinor.CarMarket.rvideo.RewardVideoManager");
+            _proxy = new RewardVideoAndroid("com.dorvinor.CarMarket.rvideo.RewardVideoManager");
             _proxy?.Init(ttappid, gdtappid, expirecd);
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for the Java plugin's reward-video class, which RewardVdieoAndroid calls. Ad services
+// Stand-in for the Java plugin's reward-video class, which RewardVideoAndroid calls. Ad services
 // are not rebuilt: queued codes load one a poll, and Show plays a loaded one with no ad.
 using System.Collections.Generic;
 

@@ -4,11 +4,11 @@ using UnityEngine;
 
 namespace sdk
 {
-    class RewardVdieoAndroid : IRewardVideo
+    class RewardVideoAndroid : IRewardVideo
     {
         private AndroidJavaClass _java;
         Action<int> _rewardVideoCallback;
-        public RewardVdieoAndroid(string fullyQualifiedClass)
+        public RewardVideoAndroid(string fullyQualifiedClass)
         {
             _java = new AndroidJavaClass(fullyQualifiedClass);
         }
