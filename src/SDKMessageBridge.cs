@@ -9,7 +9,7 @@ namespace sdk
         /// </summary>
         public void SdkTriger(string jstr)
         {
-            M m = JsonUtility.FromJson<M>(jstr);
+            SDKMessage m = JsonUtility.FromJson<SDKMessage>(jstr);
             Debug.LogFormat("SdkTriger emsg:{0}  ekey:{1}  code:{2}", m.emsg, m.ekey, m.code);
             SDKEvent.Triger(m.emsg, m.ekey, m.code);
         }

@@ -6,7 +6,7 @@ namespace sdk
     /// The plugin's message, as SDKMessageBridge.SdkTriger parses it.
     /// </summary>
     [Serializable]
-    public class M
+    public class SDKMessage
     {
         public string emsg;
         public string ekey;
