@@ -62,7 +62,7 @@ namespace sdk.ttad
             Debug.LogFormat("addDefaultVideo lv:{0} codeid:{1} isload:{2} ", lv, codeid, isload);
         }
 
-        public void showRewarVideo(int lv, Action<int> callback)
+        public void showRewardVideo(int lv, Action<int> callback)
         {
             if (callback != null)
             {
